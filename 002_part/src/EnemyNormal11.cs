@@ -100,9 +100,24 @@ public class EnemyNormal11 : MonoBehaviour
 		Time.timeScale = 1;
 	}
 
+	public virtual void SwingLeft()
+	{
+		gameObject.animation.CrossFade("ARCH_SwingLeft", 0.3f);
+		// Thrust follows once the swing clip has run.
+		Invoke("Thrust", gameObject.animation["ARCH_SwingLeft"].length);
+	}
+
 	public virtual void Thrust()
 	{
 		isThrust = true;
+	}
+
+	public virtual void idleanim()
+	{
+		if (!gameObject.animation.IsPlaying("ARCH_Dying"))
+		{
+			gameObject.animation.CrossFade("ARCH_Idle", 0.4f);
+		}
 	}
 
 	public virtual void Main()

@@ -656,6 +656,7 @@ public class LiveMenu : MonoBehaviour
 	public virtual void levelhover3()
 	{
 		level3hover.SetActive(true);
+		level3.SetActive(false);
 		Invoke("level3normal", 0.3f);
 	}
 	public virtual void levelhover4()

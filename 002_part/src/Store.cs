@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Store : MonoBehaviour {
+
+	[System.NonSerialized]
+	public static int weaponCount;
+}
