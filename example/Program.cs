@@ -28,7 +28,7 @@ while (!Engine.quit && (line = Console.ReadLine()) != null) {
 		Engine.Tap(float.Parse(word[1]), float.Parse(word[2]));
 		Engine.Frame();
 	} else if ((command == "call" || command == "play" || command == "destroy") && obj == null) {
-		Console.WriteLine("no object " + string.Join(" ", word.Skip(1).Take(1)));
+		Console.WriteLine("no object " + word.ElementAtOrDefault(1));
 	} else if (command == "call") {
 		Call(obj, word[2]);
 		Engine.Frame();

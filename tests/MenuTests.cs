@@ -31,13 +31,14 @@ public class MenuTests : GameTest
 	{
 		LiveMenu menu = Menu();
 		string[] panels = { "SettingButton SettingAnim", "MoreButton MoreAnim", "ShareButton ShareAnim", "SoundButton SoundAnim", "SoundButtonoff SoundAnim", "MusicButton MusicAnim", "MusicButtonoff MusicAnim" };
+		AnimationState[] states = panels.Select(panel => Obj(panel.Split(' ')[0]).animation[panel.Split(' ')[1]]).ToArray();
 		menu.levelLoad();
-		foreach (AnimationState state in panels.Select(panel => Obj(panel.Split(' ')[0]).animation[panel.Split(' ')[1]]))
+		foreach (AnimationState state in states)
 			Assert.Equal((1f, 0f), (state.speed, state.normalizedTime));
 		Assert.True(Obj("MoreButton").animation.IsPlaying("MoreAnim"));
 		Frames(61);
 		menu.levelLoad();
-		foreach (AnimationState state in panels.Select(panel => Obj(panel.Split(' ')[0]).animation[panel.Split(' ')[1]]))
+		foreach (AnimationState state in states)
 			Assert.Equal((-1f, 1f), (state.speed, state.normalizedTime));
 	}
 
@@ -205,13 +206,14 @@ public class MenuTests : GameTest
 		Assert.Equal(2, Engine.said.Count(line => line == "banner shown at top"));
 		Assert.Single(Engine.said, "interstitial shown");
 
+		adsInitialize ads = Obj("Ads").GetComponent<adsInitialize>();
 		Engine.said.Clear();
-		Obj("Ads").GetComponent<adsInitialize>().share();
+		ads.share();
 		Assert.Equal("Ads plays buttonClick at volume 0.1", Engine.said[0]);
 		Assert.EndsWith(": https://play.google.com/store/apps/details?id=com.example.archer.clash", Engine.said[1]);
 		PlayerPrefs.SetString("MusicOn", "true");
 		Engine.said.Clear();
-		Obj("Ads").GetComponent<adsInitialize>().share();
+		ads.share();
 		Assert.Single(Engine.said);
 	}
 }

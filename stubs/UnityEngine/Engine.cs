@@ -82,8 +82,8 @@ namespace UnityEngine
 				if (!call.target.destroyed)
 					Send(call.target, call.method);
 			}
-			foreach (GameObject obj in objects.Where(obj => obj.activeInHierarchy && obj.animation != null).ToList())
-				obj.animation.Advance(Time.deltaTime);
+			foreach (Animation animation in objects.Where(obj => obj.activeInHierarchy).Select(obj => obj.animation).Where(animation => animation != null).ToList())
+				animation.Advance(Time.deltaTime);
 			Send("OnGUI", true);
 			keys.Clear();
 			tap = null;
