@@ -119,8 +119,4 @@ public class EnemyNormal11 : MonoBehaviour
 			gameObject.animation.CrossFade("ARCH_Idle", 0.4f);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

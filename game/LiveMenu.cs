@@ -778,9 +778,6 @@ public class LiveMenu : MonoBehaviour
 		Handheld.StartActivityIndicator();
 		yield return new WaitForSeconds(0f);
 	}
-	public virtual void Main()
-	{
-	}
 	public AsyncOperation Loading;
 	public AudioClip buttonClick;
 	public GameObject loadingImg;
@@ -804,9 +801,6 @@ public class LiveMenu : MonoBehaviour
 	public GameObject SoundButtonoff;
 	public GameObject MusicButtonoff;
 	public GameObject selectionIMG;
-	static LiveMenu()
-	{
-	}
 	/// <summary>
 	/// Static, so the value is shared by all instances and outlives this scene; Unity never
 	/// serializes it.

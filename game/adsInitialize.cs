@@ -3,9 +3,6 @@ using UnityEngine;
 public class adsInitialize : MonoBehaviour
 {
 		public AudioClip buttonClick;
-		public adsInitialize ()
-		{
-		}
 		/// <summary>
 		/// Static, so it lasts across scene reloads: the interstitial shows once per app run, while
 		/// the banner shows on every Start.
