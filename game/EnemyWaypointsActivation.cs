@@ -26,7 +26,7 @@ public class EnemyWaypointsActivation : MonoBehaviour {
 
 				// A wave counts as cleared once no capsule collider remains under it; the
 				// activeSelf check keeps a wave that hasn't started from counting.
-				if( (EnemyCollection[EnemyCollectionActive].GetComponentsInChildren(typeof(CapsuleCollider))).Length == 0 && EnemyCollection[EnemyCollectionActive].activeSelf ) {
+				if( EnemyCollection[EnemyCollectionActive].GetComponentsInChildren(typeof(CapsuleCollider)).Length == 0 && EnemyCollection[EnemyCollectionActive].activeSelf ) {
 			
 					Destroy( EnemyCollection[EnemyCollectionActive] );
 					EnemyCollectionActive++;
@@ -60,7 +60,7 @@ public class EnemyWaypointsActivation : MonoBehaviour {
 			if( Application.loadedLevel == 7 ) {
 
 				// Level 7 runs eight waves; level 8 runs none here.
-				if( EnemyCollectionActive < 8 && (EnemyCollection[EnemyCollectionActive].GetComponentsInChildren(typeof(CapsuleCollider))).Length == 0 && EnemyCollection[EnemyCollectionActive].activeSelf ) {
+				if( EnemyCollectionActive < 8 && EnemyCollection[EnemyCollectionActive].GetComponentsInChildren(typeof(CapsuleCollider)).Length == 0 && EnemyCollection[EnemyCollectionActive].activeSelf ) {
 			
 					Destroy( EnemyCollection[EnemyCollectionActive] );
 					EnemyCollectionActive++;

@@ -115,7 +115,7 @@ public class LiveMenu : MonoBehaviour
 		// and a higher count is kept.
 		if (PlayerPrefs.GetInt("noOfArrowss") < 24)
 		{
-			StatsControl.noOfArrows = (24);
+			StatsControl.noOfArrows = 24;
 			PlayerPrefs.SetInt("noOfArrowss", StatsControl.noOfArrows);
 			PlayerPrefs.Save();
 		}
@@ -204,7 +204,7 @@ public class LiveMenu : MonoBehaviour
 		{
 			// The bar width is the load progress times 1.02. For example, a progress of 0.5 gives
 			// an x scale of 0.51, and a progress of 1.0 gives 1.02.
-			LoadingBarFG.transform.localScale = (new Vector2(Loading.progress * 1.02f, 1f));
+			LoadingBarFG.transform.localScale = new Vector2(Loading.progress * 1.02f, 1f);
 		}
 	}
 	/// <summary>
